@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the level 1 spotter's flags: the player's health, game over and level passed.
+/// </summary>
+public class Spotter : MonoBehaviour
+{
+	public static float playerHealth;
+	public static bool isGameOver, pass;
+}

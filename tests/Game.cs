@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts a scene as the host builds it, with prefs in memory, and keeps what the game printed.
+public static class Game
+{
+    public static readonly List<string> Printed = new List<string>();
+
+    public static void Start(int scene)
+    {
+        Engine.Reset();
+        Scenes.Register();
+        Screen.width = 1000;
+        Screen.height = 500;
+        Printed.Clear();
+        Engine.Log = Printed.Add;
+        Engine.LoadScene(scene);
+        Engine.Frame();
+    }
+
+    public static GameObject Find(string name) => Engine.Objects.First(o => o.name == name);
+    public static T Find<T>(string name) where T : Component => Find(name).GetComponent<T>();
+
+    // Clicks the button drawn with that name in the last GUI pass, at its centre.
+    public static void Click(string button)
+    {
+        var rect = GUI.Drawn.First(d => d.Kind == "button" && d.Name == button).Rect;
+        Engine.Click((rect.x + rect.width / 2) / Screen.width, (rect.y + rect.height / 2) / Screen.height);
+        Engine.Frame();
+    }
+
+    public static bool Drew(string name) => GUI.Drawn.Any(d => d.Name == name);
+
+    public static void Key(KeyCode key)
+    {
+        Engine.Press(key);
+        Engine.Frame();
+    }
+}
