@@ -45,7 +45,7 @@ public static class Scenes
         cover.Lefttarget = Place("Lefttarget", -5, 0, 0);
         cover.Righttarget = Place("Righttarget", 5, 0, 0);
         Fill(cover);
-        Object<Spotter>("spoter");
+        Object<Spotter>("Spotter");
         Object<EnemiesActvation>("EnemiesActvation");
         for (int i = 1; i <= 2; i++)
         {
@@ -60,7 +60,7 @@ public static class Scenes
         }
         var gun = Object<GunTilte>("Gun");
         gun.transform.position = new Vector3(0, 1, 0);
-        Fill(Object<nightVision>("Main Camera"));
+        Fill(Object<nightVision>("Camera"));
         var laser = Object<Laser>("Laser", typeof(LineRenderer));
         laser.Gun_Pos = gun.transform;
         laser.Player_Pos = player;

@@ -73,7 +73,7 @@ namespace UnityEngine
             frame++;
             clock += Time.deltaTime;
             foreach (var b in Behaviours())
-                if (!b.started && Live(b))
+                if (!b.started && Live(b, false))
                 {
                     b.started = true;
                     if (Call(b, "Start") is IEnumerator routine) b.StartCoroutine(routine);
@@ -147,7 +147,8 @@ namespace UnityEngine
             return list;
         }
 
-        static bool Live(MonoBehaviour b) => !b.destroyed && b.enabled && b.gameObject.activeSelf;
+        // Enabled on an active object, and started unless it is being started.
+        static bool Live(MonoBehaviour b, bool started = true) => !b.destroyed && b.enabled && b.gameObject.activeSelf && b.started == started;
 
         // Finds a message or invoked method by name on the class or its bases, whatever its access.
         static object Call(MonoBehaviour target, string name)

@@ -45,6 +45,7 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        public override string ToString() => eulerAngles.ToString();
 
         static Quaternion Axis(Vector3 axis, float degrees)
         {
