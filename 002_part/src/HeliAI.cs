@@ -49,6 +49,8 @@ public virtual void  heliReadyToFly ()
 
 heliArrival = false;
 HeliAIReturn.heliDepart = true;
+GetComponent<HeliAIReturn>().enabled = true;
+enabled = false;
 
 }
 
