@@ -124,6 +124,17 @@ public class LevelTwoTests
         }
     }
 
+    // Level 3's pass flag, left from a level 3 played before, does not open level 2 complete.
+    [Fact]
+    public void LevelTwoDoesNotOpenCompleteAfterLevelThreePassed()
+    {
+        lookk.pass_level3 = true;
+        Game.Start(4);
+        Engine.Frame();
+        Assert.False(Game.Drew("LeveLCompleteTex"));
+        Assert.Equal(1, Time.timeScale);
+    }
+
     // Job 6: left alone, the attacker kills the spotter; the game-over dialog stops time; Restart
     // reloads the level with full health.
     [Fact]

@@ -32,6 +32,7 @@ public class LevelComplete1 : MonoBehaviour
 		{
 		// Clears the static pass flags that survive a scene load, so this scene does not open
 		// already complete.
+		lookk.pass_level3=false;
 		levelclear_ads1=true;
 		SniperScript.attack=false;
 		Time.timeScale=1;
