@@ -34,6 +34,15 @@ public static class Game
         Engine.Frame();
     }
 
+    // Runs frames until done, for at most 40 s of game time.
+    public static void RunUntil(System.Func<bool> done)
+    {
+        for (int n = 0; n < 2000 && !done(); n++) Engine.Frame();
+        Assert.True(done());
+    }
+
+    public static patrolEnemy Attacker(int group) => Find<patrolEnemy>("terror" + group);
+
     public static bool Drew(string name) => GUI.Drawn.Any(d => d.Name == name);
 
     public static void Key(KeyCode key)

@@ -1,28 +1,19 @@
-using System;
 using UnityEngine;
 using Xunit;
 
 // Scene 5, the level 3 escort and the helicopters, as the host builds it.
 public class LevelThreeTests
 {
-    static void RunUntil(Func<bool> done)
-    {
-        for (int n = 0; n < 2000 && !done(); n++) Engine.Frame();
-        Assert.True(done());
-    }
-
-    static patrolEnemy Attacker(int group) => Game.Find<patrolEnemy>("terror" + group);
-
     // Kills the six groups in turn, as the player would, until the rescue helicopter comes.
     static void ClearTheGroups()
     {
         for (int group = 1; group <= 6; group++)
         {
-            var attacker = Attacker(group);
-            RunUntil(() => attacker.enabled);
+            var attacker = Game.Attacker(group);
+            Game.RunUntil(() => attacker.enabled);
             Engine.Frame();
             attacker.enemyHealth = 0;
-            RunUntil(() => attacker == null);
+            Game.RunUntil(() => attacker == null);
         }
         Engine.Frame();
     }
@@ -39,8 +30,8 @@ public class LevelThreeTests
         ClearTheGroups();
         Assert.True(heli.active);
 
-        RunUntil(() => Game.Find("ladder").active);
-        RunUntil(() => !spotter.active);
+        Game.RunUntil(() => Game.Find("ladder").active);
+        Game.RunUntil(() => !spotter.active);
         Assert.Equal(Game.Find("target8").transform.position, spotter.transform.position);
         Engine.Frame();
         Assert.True(Game.Find("spotter_heli_ply").active);
@@ -59,12 +50,12 @@ public class LevelThreeTests
     public void GroupOneWaitsTwelveSeconds()
     {
         Game.Start(5);
-        RunUntil(() => PlayerPrefs.GetInt("target1") == 1);
+        Game.RunUntil(() => PlayerPrefs.GetInt("target1") == 1);
         Engine.Run(11.9f);
-        Assert.False(Attacker(1).enabled);
+        Assert.False(Game.Attacker(1).enabled);
         Assert.Equal(1000, Spotter2.enemyHealth);
         Engine.Run(0.2f);
-        Assert.True(Attacker(1).enabled);
+        Assert.True(Game.Attacker(1).enabled);
         Engine.Run(1);
         Assert.True(Spotter2.enemyHealth < 1000);
     }
@@ -82,7 +73,7 @@ public class LevelThreeTests
         Assert.Equal(Game.Find("target7").transform.position.z, spotter.transform.position.z, 0);
         Assert.False(lookk.pass_level3);
         Game.Find("ladder").SetActive(true);
-        RunUntil(() => !spotter.active);
+        Game.RunUntil(() => !spotter.active);
     }
 
     // Left alone, an attacker brings the spotter's health to 0 and the level fails.
@@ -90,7 +81,7 @@ public class LevelThreeTests
     public void LevelFailsWhenTheSpotterDies()
     {
         Game.Start(5);
-        RunUntil(() => Spotter2.isGameOver);
+        Game.RunUntil(() => Spotter2.isGameOver);
         Engine.Frame();
         Assert.True(Game.Drew("GameOver"));
         Assert.Equal(0, Time.timeScale);

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -6,14 +5,6 @@ using Xunit;
 // Scene 4, the level 2 escort, as the host builds it.
 public class LevelTwoTests
 {
-    static void RunUntil(Func<bool> done)
-    {
-        for (int n = 0; n < 1000 && !done(); n++) Engine.Frame();
-        Assert.True(done());
-    }
-
-    static patrolEnemy Attacker(int group) => Game.Find<patrolEnemy>("terror" + group);
-
     // Job 12: the spotter runs waypoint to waypoint, each group's patroller gives way to its
     // attacker, and once that enemy is gone it runs on; after the last the level passes.
     [Fact]
@@ -23,16 +14,16 @@ public class LevelTwoTests
         var spotter = Game.Find("Spotter");
         for (int group = 1; group <= 6; group++)
         {
-            var attacker = Attacker(group);
+            var attacker = Game.Attacker(group);
             Assert.False(attacker.enabled);
-            RunUntil(() => PlayerPrefs.GetInt("target" + group) == 1);
+            Game.RunUntil(() => PlayerPrefs.GetInt("target" + group) == 1);
             Engine.Frame();
             Assert.True(attacker.enabled);
             Assert.False(attacker.GetComponent<patrolEnemy1>().enabled);
             attacker.enemyHealth = 0;
-            RunUntil(() => attacker == null);
+            Game.RunUntil(() => attacker == null);
         }
-        RunUntil(() => Spotter1.pass);
+        Game.RunUntil(() => Spotter1.pass);
         Assert.Equal(Game.Find("target7").transform.position.z, spotter.transform.position.z, 0);
         Assert.Equal("true", PlayerPrefs.GetString("level2cleared"));
         Assert.Equal(6, kills.countt);
@@ -44,7 +35,7 @@ public class LevelTwoTests
     public void SpotterWaitsWhileTheGroupsEnemyExists()
     {
         Game.Start(4);
-        RunUntil(() => PlayerPrefs.GetInt("target1") == 1);
+        Game.RunUntil(() => PlayerPrefs.GetInt("target1") == 1);
         Engine.Frame();
         var at = Game.Find("Spotter").transform.position;
         Engine.Run(5);
@@ -58,7 +49,7 @@ public class LevelTwoTests
     public void PatrolEnemyHitsLowerTheHealthAndItsDeathCounts()
     {
         Game.Start(4);
-        RunUntil(() => Attacker(1).enabled);
+        Game.RunUntil(() => Game.Attacker(1).enabled);
         Engine.Frame();
         int bar = GUI.Drawn.Count(d => d.Name == "clockFG");
         float health = Spotter1.playerHealth;
@@ -70,7 +61,7 @@ public class LevelTwoTests
         Engine.Run(1);
         Assert.Equal(health - 100, Spotter1.playerHealth);
 
-        Attacker(1).enemyHealth = 0;
+        Game.Attacker(1).enemyHealth = 0;
         Engine.Run(0.5f);
         Assert.Equal(1, kills.countt);
     }
@@ -80,7 +71,7 @@ public class LevelTwoTests
     public void PatrolEnemyAttacksOnlyOnItsOwnWaypointFlag()
     {
         Game.Start(4);
-        Attacker(2).enabled = true;
+        Game.Attacker(2).enabled = true;
         PlayerPrefs.SetInt("target1", 1);
         Engine.Run(1);
         Assert.Equal(1000, Spotter1.playerHealth);
@@ -141,7 +132,7 @@ public class LevelTwoTests
     public void GameOverWhenTheSpotterDiesAndRestartReloads()
     {
         Game.Start(4);
-        RunUntil(() => Spotter1.isGameOver);
+        Game.RunUntil(() => Spotter1.isGameOver);
         Engine.Frame();
         Assert.True(Game.Find("Spotter").animation.IsPlaying("Dead_2"));
         Assert.True(Game.Drew("GameOver"));

@@ -8,6 +8,7 @@ namespace UnityEngine
     {
         internal bool destroyed;
         public virtual string name { get; set; }
+        public override string ToString() => name;
 
         // A destroyed object reads as null, as in Unity.
         static bool IsNull(Object o) => o is null || o.destroyed;
