@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the flag of the action-camera bullet: set when it has killed the enemy.
+/// Holds the action-camera bullet's flag that EnemyMove1 and patrolEnemy read: the enemy it hit is dead.
 /// </summary>
 public class ActionCamBullet : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the count of enemy activations of level 1; 4 starts the player's celebration.
+/// Holds the count of enemy moves that Animatora2 reads: at 4 the player celebrates.
 /// </summary>
 public class EnemiesActvation : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the sniper's flags: the aim counter, attack and aim.
+/// Holds the sniper's flags that the levels and enemies read and reset: the aim counter, attack and aim.
 /// </summary>
 public class SniperScript : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the level 1 spotter's flags: the player's health, game over and level passed.
+/// Holds the flags that EnemyMove1, kills and the result screens read: the player's health, game over and level passed.
 /// </summary>
 public class Spotter : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the level 4 spotter's flags: the player's health, game over and level passed.
+/// Holds the flags that patrolEnemy (on scene 6) and the result screens read: the player's health, game over and level passed.
 /// </summary>
 public class Spotter12 : MonoBehaviour
 {

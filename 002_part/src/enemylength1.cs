@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the count of enemy group 1.
+/// Holds the enemy count that patrolEnemy reads.
 /// </summary>
 public class enemylength1 : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the count of enemy group 2.
+/// Holds the enemy count that patrolEnemy reads.
 /// </summary>
 public class enemylength2 : MonoBehaviour
 {

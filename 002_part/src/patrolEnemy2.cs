@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the flag of the second patrol enemy: level failed.
+/// Holds the fail flag that GamePlay, GameOverScript and the escort scripts read.
 /// </summary>
 public class patrolEnemy2 : MonoBehaviour
 {

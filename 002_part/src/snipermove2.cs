@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the flag of the sniper move level: level passed.
+/// Holds the level-passed flag that GamePlay and the result screens read.
 /// </summary>
 public class snipermove2 : MonoBehaviour
 {

@@ -45,8 +45,7 @@ namespace UnityEngine
         // Clears the whole engine: no scene, prefs in memory and empty, time running.
         public static void Reset()
         {
-            foreach (var o in objects.ToArray()) Kill(o);
-            invokes.Clear(); routines.Clear(); destroys.Clear();
+            Unload();
             PlayerPrefs.Use(null);
             Time.timeScale = 1; AudioListener.volume = 1; Random.Seed();
             GUI.Drawn.Clear(); Input.keys.Clear(); Input.acceleration = new Vector3(0, 0, 0);
@@ -55,11 +54,16 @@ namespace UnityEngine
 
         public static void LoadScene(int index)
         {
-            foreach (var o in objects.ToArray()) Kill(o);
-            invokes.Clear(); routines.Clear(); destroys.Clear();
+            Unload();
             Application.loadedLevel = index;
             Log("scene " + index + " " + Scenes[index].Name);
             Scenes[index].Build();
+        }
+
+        static void Unload()
+        {
+            foreach (var o in objects.ToArray()) Kill(o);
+            invokes.Clear(); routines.Clear(); destroys.Clear();
         }
 
         internal static int Request(int index) => requested = index;
