@@ -90,11 +90,11 @@ public static class Scenes
         var groups = new (patrolEnemy Attacker, patrolEnemy1 Patroller)[7];
         for (int n = 1; n <= 6; n++)
         {
-            groups[n] = (PatrolEnemy(n, new Vector3(10, 0, 20 * n)), null);
-            groups[n].Patroller = Patroller(groups[n].Attacker);
+            var attacker = PatrolEnemy(n, new Vector3(10, 0, 20 * n));
+            groups[n] = (attacker, Patroller(attacker));
             typeof(Spotter1).GetField(n == 1 ? "target" : "target" + n).SetValue(spotter, Place("target" + n, 0, 0, 20 * n));
-            typeof(Spotter1).GetField("look" + n).SetValue(spotter, groups[n].Attacker.transform);
-            if (n > 1) typeof(Spotter1).GetField("Patrol" + n).SetValue(spotter, groups[n].Attacker);
+            typeof(Spotter1).GetField("look" + n).SetValue(spotter, attacker.transform);
+            if (n > 1) typeof(Spotter1).GetField("Patrol" + n).SetValue(spotter, attacker);
         }
         spotter.target7 = Place("target7", 0, 0, 140);
         (spotter.enemyL1, spotter.enemyL1_pet) = groups[1];
