@@ -15,7 +15,7 @@ public static class Scenes
         Engine.Scenes.Add(("LEVEL1FINAL", Level1));
         Engine.Scenes.Add(("Level2", Level2));
         Engine.Scenes.Add(("Level3", Level3));
-        Engine.Scenes.Add(("Level4", () => { Level(); PatrolEnemy(1, new Vector3(10, 0, 20)); }));
+        Engine.Scenes.Add(("Level4", () => { Level(); Object<Spotter12>("Spotter12"); Object<enemylength>("enemylength"); PatrolEnemy(1, new Vector3(10, 0, 20)); }));
         Engine.Scenes.Add(("Level5", () => Level()));
         Engine.Scenes.Add(("loadingscene", () => Object<loadingscene>("loadingscene")));
     }
@@ -46,6 +46,7 @@ public static class Scenes
         cover.Righttarget = Place("Righttarget", 5, 0, 0);
         Fill(cover);
         Object<Spotter>("Spotter");
+        Object<enemylength>("enemylength");
         Object<EnemiesActvation>("EnemiesActvation");
         for (int i = 1; i <= 2; i++)
         {

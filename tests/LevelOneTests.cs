@@ -40,17 +40,38 @@ public class LevelOneTests
         Assert.Equal(1, Application.loadedLevel);
     }
 
-    // The pause button is gone once the level has passed, and the panel shows instead.
+    // Job 7 on level 1: once both soldiers are gone the level passes; the panel replaces the
+    // pause button and level 1 is recorded as cleared.
     [Fact]
-    public void PauseButtonIsHiddenOnceTheLevelHasPassed()
+    public void LevelPassesOnceBothSoldiersAreGone()
     {
         Game.Start(3);
         Assert.True(Game.Drew("style25"));
-        Spotter.pass = true;
+        var first = Game.Find<EnemyMove1>("soldier1");
+        first.enemyHealth = 0;
+        Game.RunUntil(() => first == null);
         Engine.Frame();
+        Assert.False(Game.Drew("LeveLCompleteTex"));
+        Game.Find<EnemyMove1>("soldier2").enemyHealth = 0;
+        Game.RunUntil(() => Game.Drew("LeveLCompleteTex"));
         Assert.False(Game.Drew("style25"));
-        Assert.True(Game.Drew("LeveLCompleteTex"));
+        Assert.Equal(0, Time.timeScale);
         Assert.Equal("true", PlayerPrefs.GetString("level1cleared"));
+    }
+
+    // Job 6 on level 1: left alone, the soldiers take the player's health and the level fails;
+    // Restart gives the player full health again.
+    [Fact]
+    public void LeftAloneTheLevelFailsAndRestartRestoresTheHealth()
+    {
+        Game.Start(3);
+        Game.RunUntil(() => Game.Drew("GameOver"));
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(1, PlayerPrefs.GetInt("GameOver"));
+        Game.Click("style16");
+        Engine.Frame();
+        Assert.False(Spotter.isGameOver);
+        Assert.True(Spotter.playerHealth > 990);
     }
 
     // Job 8: a soldier killed in the inspector is counted once, and with no health left the best score is saved.
@@ -58,7 +79,6 @@ public class LevelOneTests
     public void KillIsCountedOnceAndTheBestScoreSaved()
     {
         Game.Start(3);
-        Spotter.playerHealth = 1000;
         Game.Find<EnemyMove1>("soldier1").enemyHealth = 0;
         Engine.Run(1);
         Assert.Equal(1, kills.countt);
@@ -101,17 +121,16 @@ public class LevelOneTests
     public void SoldiersTurnToThePlayerShootAndDie()
     {
         Game.Start(3);
-        Spotter.playerHealth = 1000;
         Engine.Run(2);
         var soldier = Game.Find<EnemyMove1>("soldier1");
         var facing = soldier.transform.rotation * new Vector3(0, 0, 1);
         Assert.True(Vector3.Dot(facing, (Game.Find("Sniper").transform.position - soldier.transform.position).normalized) > 0.99f);
-        Assert.Equal(1000 - 2 * 100, Spotter.playerHealth);
+        Assert.Equal(1000 - 2 * 101, Spotter.playerHealth);
         Assert.Equal(4, Engine.Objects.Count(o => o.name == "bullet(Clone)"));
 
         PlayerPrefs.SetInt("dont_reduce_health", 1);
         Engine.Run(1);
-        Assert.Equal(1000 - 2 * 100, Spotter.playerHealth);
+        Assert.Equal(1000 - 2 * 101, Spotter.playerHealth);
 
         soldier.enemyHealth = 0;
         Engine.Run(1.4f);

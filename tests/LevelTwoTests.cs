@@ -80,15 +80,32 @@ public class LevelTwoTests
         Assert.True(Spotter1.playerHealth < 1000);
     }
 
-    // On scene 6 each shot of the patrol enemy takes 5 + 5 from Spotter12's health.
+    // On scene 6 each shot of the patrol enemy takes 5 + 5 from Spotter12's health; once it is
+    // gone the level fails.
     [Fact]
-    public void OnLevelFourTheShotsHitSpotter12()
+    public void OnLevelFourTheShotsHitSpotter12UntilTheLevelFails()
     {
         Game.Start(6);
+        Assert.Equal(1000, Spotter12.playerHealth);
         Spotter12.playerHealth = 100;
         PlayerPrefs.SetInt("target1", 1);
         Engine.Run(1);
         Assert.Equal(90, Spotter12.playerHealth);
+        Game.RunUntil(() => Game.Drew("GameOver"));
+        Assert.Equal(0, Time.timeScale);
+    }
+
+    // Job 7 on scene 6: level 4 passes on no other flag than its enemies being gone.
+    [Fact]
+    public void LevelFourPassesOnlyOnceItsEnemyIsGone()
+    {
+        Game.Start(6);
+        Spotter.pass = true;
+        Engine.Frame();
+        Assert.False(Game.Drew("LeveLCompleteTex"));
+        Game.Attacker(1).enemyHealth = 0;
+        Game.RunUntil(() => Game.Drew("LeveLCompleteTex"));
+        Assert.Equal("true", PlayerPrefs.GetString("level4cleared"));
     }
 
     // Job 7: the LevelComplete1 panel: "LevelClear" saved, Next (or N) opens 5, Restart 4, Menu 0.

@@ -21,6 +21,14 @@ namespace UnityEngine
         public static void Destroy(Object obj) => Destroy(obj, 0);
         public static void Destroy(Object obj, float seconds) => Engine.DestroyLater(obj, seconds);
 
+        // Every component of that type on an active object of the scene.
+        public static Object[] FindObjectsOfType(System.Type type)
+        {
+            var found = new List<Object>();
+            foreach (var o in Engine.objects) if (o.active) found.AddRange(o.components.FindAll(c => type.IsInstanceOfType(c) && !c.destroyed));
+            return found.ToArray();
+        }
+
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             var source = (GameObject)original;
