@@ -141,6 +141,20 @@ public class LevelOneTests
         Assert.Equal(1, kills.countt);
     }
 
+    // A soldier placed with no player assigned finds the player by its tag and shoots at it.
+    [Fact]
+    public void SoldierWithNoPlayerAssignedFindsThePlayerByItsTag()
+    {
+        Engine.Reset();
+        Scenes.Register();
+        Engine.LoadScene(3);
+        var soldier = Game.Find<EnemyMove1>("soldier1");
+        soldier.player = null;
+        Engine.Run(1);
+        Assert.Equal(Game.Find("Sniper").transform, soldier.player);
+        Assert.True(Spotter.playerHealth < 1000 - 50);
+    }
+
     // A soldier killed by the action-camera bullet counts once however many frames its death takes.
     [Fact]
     public void ActionCamKillCountsOnce()

@@ -63,9 +63,8 @@ public virtual void Start()
     
     enemyHealth = 100;
 
-    // The tag lookup only runs when a player was already assigned in the inspector; with none
-    // assigned, player stays null and Attack fails on player.position.
-    if(player != null){
+    // With no player assigned in the inspector, the player is found by its tag.
+    if(player == null){
         player = GameObject.FindWithTag("Eny").transform;
         playerForDist = GameObject.FindWithTag("Eny").transform;
     }
