@@ -104,6 +104,31 @@ public class LevelThreeTests
         Assert.True(Vector3.Distance(heli.transform.position, home) < Vector3.Distance(hovering, home) - 10);
     }
 
+    // The rescue helicopter drops the ladder at its vertical distance below the target, and comes
+    // in from the far side at no more than its speed, without passing the point it hovers at.
+    [Fact]
+    public void RescueHelicopterKeepsItsVerticalDistanceAndDoesNotOvershoot()
+    {
+        Game.Start(5);
+        var heli = Game.Find("heli2");
+        heli.GetComponent<HeliAI>().verticalDistance = 2;
+        heli.transform.position = new Vector3(6, 14, 140);
+        heli.SetActive(true);
+        float lowest = 14, fastest = 0;
+        var last = heli.transform.position;
+        Game.RunUntil(() =>
+        {
+            var at = heli.transform.position;
+            lowest = System.Math.Min(lowest, System.Math.Min(at.x, at.y - 8));
+            fastest = System.Math.Max(fastest, Vector3.Distance(at, last));
+            last = at;
+            return Game.Find("ladder").active;
+        });
+        Assert.Equal(2, Vector3.Distance(heli.transform.position, Game.Find("heliTarget").transform.position), 1);
+        Assert.True(lowest > -0.001f);
+        Assert.True(fastest <= 5 * Engine.FixedStep + 1e-4f);
+    }
+
     // Job 14: the enemy helicopter arrives 0.5 s in, returns 10 s in, its rotors turn and its
     // sound plays when "Sound Status" is unset.
     [Fact]

@@ -30,12 +30,12 @@ public virtual void  Update ()
 Vector3 offset = target.position - transform.position ;
 offset.y -= verticalDistance;
 
-// Vector3.Min is taken per component: it picks the proportional step or the speed-capped step for
-// each axis independently, so the path can bend.
-transform.position += Vector3.Min(offset * Time.deltaTime, offset.normalized * maxMovementSpeed * Time.deltaTime);
+// The proportional step, capped at the maximum speed.
+transform.position += Vector3.ClampMagnitude(offset * Time.deltaTime, maxMovementSpeed * Time.deltaTime);
 print(Vector3.Distance(target.position, gameObject.transform.position));
-// The rope drops only within 0.007 units, which the proportional approach reaches gradually.
-if (Vector3.Distance(target.position, gameObject.transform.position) < 0.007f)
+// The rope drops only within 0.007 units of the point the vertical distance keeps, which the
+// proportional approach reaches gradually.
+if (offset.magnitude < 0.007f)
 {
     rope.gameObject.SetActive(true);
 }

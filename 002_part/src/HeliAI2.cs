@@ -27,7 +27,7 @@ public virtual void  Update ()
 Vector3 offset = target.position - transform.position ;
 // The helicopter hovers verticalDistance above the target.
 offset.y -= verticalDistance ;
-transform.position += Vector3.Min(offset * Time.deltaTime, offset.normalized * maxMovementSpeed * Time.deltaTime) ;
+transform.position += Vector3.ClampMagnitude(offset * Time.deltaTime, maxMovementSpeed * Time.deltaTime) ;
 }
 
 

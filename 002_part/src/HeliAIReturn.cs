@@ -17,7 +17,7 @@ public virtual void  Update ()
 {
 Vector3 offset = target.position - transform.position ;
 offset.y += verticalDistance;
-transform.position += Vector3.Min(offset * Time.deltaTime, offset.normalized * maxMovementSpeed * Time.deltaTime) ;
+transform.position += Vector3.ClampMagnitude(offset * Time.deltaTime, maxMovementSpeed * Time.deltaTime) ;
 // Cleared every frame, so the HeliAI jump-out flag stays false for as long as this script is
 // enabled.
 HeliAI.heliEnemiesJumpOut = false;

@@ -18,7 +18,7 @@ public virtual void  Update ()
 {
 Vector3 offset = target.position - transform.position ;
 offset.y += verticalDistance;
-transform.position += Vector3.Min(offset * Time.deltaTime, offset.normalized * maxMovementSpeed * Time.deltaTime) ;
+transform.position += Vector3.ClampMagnitude(offset * Time.deltaTime, maxMovementSpeed * Time.deltaTime) ;
 HeliAI.heliEnemiesJumpOut = false;
 HeliScriptInvoke.shouldInstanteH_enemy = false;
 }
