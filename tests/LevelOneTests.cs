@@ -38,6 +38,7 @@ public class LevelOneTests
         Engine.Frame();
         Game.Click("style12");
         Assert.Equal(1, Application.loadedLevel);
+        Assert.Equal(1, Time.timeScale);
     }
 
     // Job 7 on level 1: once both soldiers are gone the level passes; the panel replaces the
@@ -57,6 +58,9 @@ public class LevelOneTests
         Assert.False(Game.Drew("style25"));
         Assert.Equal(0, Time.timeScale);
         Assert.Equal("true", PlayerPrefs.GetString("level1cleared"));
+        Game.Click("style15");
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.Equal(1, Time.timeScale);
     }
 
     // Job 6 on level 1: left alone, the soldiers take the player's health and the level fails;

@@ -85,6 +85,9 @@ public class LevelThreeTests
         Engine.Frame();
         Assert.True(Game.Drew("GameOver"));
         Assert.Equal(0, Time.timeScale);
+        Game.Click("style15");
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.Equal(1, Time.timeScale);
     }
 
     // Job 15: 10 s after the rescue helicopter comes, it flies off to its return point.

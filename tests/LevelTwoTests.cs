@@ -129,6 +129,7 @@ public class LevelTwoTests
             Engine.Frame();
             Game.Click(button);
             Assert.Equal(scene, Application.loadedLevel);
+            Assert.Equal(1, Time.timeScale);
         }
     }
 

@@ -68,6 +68,7 @@ public virtual void OnDeath ()
 
     if (GUI.Button(new Rect(SW * 0.5f, SH * 0.45f, SW * 0.32f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
     {
+        Time.timeScale = 1;
         Application.LoadLevel(1);
         AudioListener.volume = 1;
         

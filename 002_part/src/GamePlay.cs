@@ -113,7 +113,7 @@ public virtual void DrawPauseDialog ()
 
     if (GUI.Button(new Rect(SW * 0.615f, SH  * 0.45f, SW* 0.25f, SH  * 0.08f), string.Empty, guiSkin.customStyles[12]))
     {
-        
+        Time.timeScale = 1;
         Application.LoadLevel(1);
         AudioListener.volume = 1;
 

@@ -107,8 +107,7 @@ public class LevelComplete : MonoBehaviour
 		
 		//	Main Menu Button	
 		if (GUI.Button (new Rect (SW * 0.165f, SH * 0.45f, SW * 0.25f, SH * 0.08f), "", guiSkin.customStyles [15])) {
-				// This branch never resets timeScale, so the menu scene inherits a scale of 0
-				// unless that scene sets it itself.
+				Time.timeScale = 1;
 				Application.LoadLevel(1); 
 				AudioListener.volume = 1f; 
 

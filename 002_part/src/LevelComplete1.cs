@@ -58,8 +58,7 @@ public class LevelComplete1 : MonoBehaviour
 				levelclear_ads1=false;
 			}
 			
-		// Pauses the game under the panel. Restart and Next set the scale back to 1 before
-		// loading.
+		// Pauses the game under the panel. Each button sets the scale back to 1 before loading.
 		Time.timeScale=0;
 		guiSkin.customStyles[0].fontSize = (Screen.width) / 10;
 		GUI.DrawTexture (new Rect (SW*0.1f, SH*0.1f, SW*0.8f, SH*0.8f), LeveLCompleteTex);
@@ -72,6 +71,7 @@ public class LevelComplete1 : MonoBehaviour
 				// The Android busy indicator is started before the synchronous load, so it shows
 				// while the next scene comes up.
 				StartCoroutine(Load());
+				Time.timeScale = 1;
 				Application.LoadLevel(0); 
 				AudioListener.volume = 1f; 
 
