@@ -16,6 +16,10 @@ bool death_adss;
 
 public virtual void Start () {
 
+    // Screen size is captured once, here and not in a constructor, where Unity's API may not be
+    // called; the layout does not follow later resolution or orientation changes.
+    SW =  Screen.width ;
+    SH = Screen.height ;
     death_adss = true;
     // Start clears every failure flag and restores time scale, because these statics outlive the
     // scene and a reload would otherwise reopen the dialog immediately.
@@ -31,14 +35,6 @@ public virtual void Start () {
     patrolEnemy2.fail = false;
 }
 
-public GameOverScript()
-{
-    // Screen size is captured once, so the layout does not follow later resolution or orientation
-    // changes.
-    SW =  Screen.width ;
-    SH = Screen.height ;
-   }
-    
 public virtual void Update () {
 }
 

@@ -14,18 +14,14 @@ public AudioClip buttonClick;
 public static bool isPause;
 
 
-public GamePlay()
-{
-
-    SW = Screen.width;
-    SH = Screen.height;
-}
-    
 // Start
 
 
 public virtual void Start()
 {
+    // The screen size is read here, not in a constructor, where Unity's API may not be called.
+    SW = Screen.width;
+    SH = Screen.height;
     // Health loss is turned back on at the start of each level.
     PlayerPrefs.SetInt("dont_reduce_health", 0);
     SniperScript.attack = false;

@@ -19,15 +19,11 @@ public class LevelComplete : MonoBehaviour
 		public GameObject spoter;
 		private bool levelclear_adss;
 
-		public LevelComplete ()
-		{
-				//	Screen Width Height Initialize	
-				SW = Screen.width;
-				SH = Screen.height;
-		}
-		
 		void Start()
 		{
+			//	Screen Width Height Initialize, in Start: Unity's API may not be called in a constructor	
+			SW = Screen.width;
+			SH = Screen.height;
 			// Static flags outlive a scene load, so every pass flag is cleared here. Without this,
 			// a flag left true from the previous level would show the panel at once.
 			lookk.pass_level3=false;

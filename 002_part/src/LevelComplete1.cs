@@ -21,15 +21,11 @@ public class LevelComplete1 : MonoBehaviour
 		public GameObject spoter;
 		private bool levelclear_ads1;
 
-		public LevelComplete1 ()
-		{
-				//	Screen Width Height Initialize	
-				SW = Screen.width;
-				SH = Screen.height;
-		}
-		
 		void Start()
 		{
+		//	Screen Width Height Initialize, in Start: Unity's API may not be called in a constructor	
+		SW = Screen.width;
+		SH = Screen.height;
 		// Clears the static pass flags that survive a scene load, so this scene does not open
 		// already complete.
 		lookk.pass_level3=false;

@@ -41,18 +41,18 @@ public class Menu : MonoBehaviour
 
 		public Menu ()
 		{
-				//	Screen Width Height Initialize	
-				SW = Screen.width;
-				SH = Screen.height;
-			// A square whose side is 25.6% of the screen height, anchored to the bottom-left
-			// corner.
-			rectTryMe = new Rect (0, Screen.height - Screen.height * .256f, Screen.height * .256f, Screen.height * .256f);
 			istexTryMe=true;
 				
 		}
 		
 		void Start()
 		{
+				//	Screen Width Height Initialize, in Start: Unity's API may not be called in a constructor	
+				SW = Screen.width;
+				SH = Screen.height;
+			// A square whose side is 25.6% of the screen height, anchored to the bottom-left
+			// corner.
+			rectTryMe = new Rect (0, Screen.height - Screen.height * .256f, Screen.height * .256f, Screen.height * .256f);
 			// Analytics is used only when its singleton exists. Every logging call below repeats
 			// this null check.
 			if(GoogleAnalyticsV3.instance != null){

@@ -126,19 +126,14 @@ public class Spotter1 : MonoBehaviour
 	float clockBGWidth;
 	public float currentHealth;
 	public float clockFGMaxWidth;
-    /// <summary>
-    /// The screen size is captured once when the component is built, so later resolution or
-    /// orientation changes do not move the GUI.
-    /// </summary>
-    public Spotter1()
-    {
-        SW = Screen.width;
-        SH = Screen.height;
-    }
 
     // Use this for initialization
     public virtual void Start()
     {
+        // The screen size is captured once here, not in the constructor, where Unity's API may
+        // not be called; later resolution or orientation changes do not move the GUI.
+        SW = Screen.width;
+        SH = Screen.height;
         isPause = false;
         Patrol2.enabled = false; // not playing the enemy script
         Patrol3.enabled = false; // not playing the enemy script

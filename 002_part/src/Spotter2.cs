@@ -122,11 +122,11 @@ public class Spotter2 : MonoBehaviour
         public static bool wait ;
         public bool pass ;
         /// <summary>
-        /// Read once when the component is created. Every GUI rect below is sized from these two
-        /// values.
+        /// Read once in Start: a field initializer runs in the constructor, where Unity's API may
+        /// not be called. Every GUI rect below is sized from these two values.
         /// </summary>
-        private float SW = UnityEngine.Screen.width;
-        private float SH = UnityEngine.Screen.height;
+        private float SW;
+        private float SH;
         public static bool isPause ;
         public UnityEngine.GUISkin guiSkin ;
         public UnityEngine.Texture Paused ;
@@ -142,6 +142,8 @@ public class Spotter2 : MonoBehaviour
         {
             // Must be assigned here: stage 1 unboxes this object field with a (bool) cast.
             start_attack_bool = false;
+            SW = UnityEngine.Screen.width;
+            SH = UnityEngine.Screen.height;
             btnHealthWidth = SW * 0.332f;
             currentHealth = 100;
             Petrol1_bool = false;

@@ -13,15 +13,9 @@ public class levelslection : MonoBehaviour
 	float SW;
 	public GUISkin skins;
 	public int counter;
-	/// <summary>
-	/// Constructor runs when Unity creates the component, so these screen sizes are read once and a
-	/// later resolution change is not picked up.
-	/// </summary>
 	public levelslection()
 	{
 		loadValue =1;
-		SH = Screen.height;
-		SW = Screen.width;
 		// b shows the forward arrow; it stays true until page 4 is reached.
 		b = true;
 	}
@@ -54,6 +48,10 @@ public class levelslection : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
+		// The screen sizes are read once, here and not in the constructor, where Unity's API may
+		// not be called; a later resolution change is not picked up.
+		SH = Screen.height;
+		SW = Screen.width;
 		// The log call is skipped when no analytics instance exists in the scene.
 		if(GoogleAnalyticsV3.instance) GoogleAnalyticsV3.instance.LogScreen("Level Selection");
 		//LevelSelectionMenu loaded
