@@ -133,6 +133,23 @@ public class LevelTwoTests
         }
     }
 
+    // Job 5 on level 2: the spotter's pause button shows while playing; pausing opens the dialog,
+    // whose Resume clears the spotter's pause too.
+    [Fact]
+    public void LevelTwoPausesThroughTheSpotterAndResumes()
+    {
+        Game.Start(4);
+        Assert.True(Game.Drew("style0"));
+        Game.Key(KeyCode.Escape);
+        Assert.True(Spotter1.isPause);
+        Assert.Equal(0, Time.timeScale);
+        Engine.Frame();
+        Assert.False(Game.Drew("style0"));
+        Game.Click("style13");
+        Assert.False(Spotter1.isPause);
+        Assert.Equal(1, Time.timeScale);
+    }
+
     // Level 3's pass flag, left from a level 3 played before, does not open level 2 complete.
     [Fact]
     public void LevelTwoDoesNotOpenCompleteAfterLevelThreePassed()

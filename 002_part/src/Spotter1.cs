@@ -619,7 +619,7 @@ public class Spotter1 : MonoBehaviour
             }
         }
         // --------------------end health bar-----------------------------
-        if (isPause == true)
+        if (isPause != true)
         {
             // The pause button is hidden once any of these level-state flags reports a pass or a
             // game over, so a finished or failed level cannot be paused.
