@@ -385,7 +385,7 @@ public class Spotter2 : MonoBehaviour
                         Attack_3_Eny.enabled = true;
                         Petrol3_Eny.enabled = false;
                         cam3.SetActive(true);
-                        cam.SetActive(true);
+                        cam.SetActive(false);
                         Eny3_Indi.SetActive(true);
                         spotlight4.SetActive(true);
                         spotlight5.SetActive(true);
@@ -428,7 +428,7 @@ public class Spotter2 : MonoBehaviour
                         Attack_4_Eny.enabled = true;
                         Petrol4_Eny.enabled = false;
                         cam4.SetActive(true);
-                        cam.SetActive(true);
+                        cam.SetActive(false);
                         Eny4_Indi.SetActive(true);
                         spotlight4.SetActive(true);
                         spotlight5.SetActive(true);
