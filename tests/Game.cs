@@ -13,6 +13,13 @@ public static class Game
 
     public static void Start(int scene)
     {
+        Load(scene);
+        Engine.Frame();
+    }
+
+    // The same, before the scene's first frame: its scripts have not started.
+    public static void Load(int scene)
+    {
         Engine.Reset();
         Scenes.Register();
         Screen.width = 1000;
@@ -20,7 +27,6 @@ public static class Game
         Printed.Clear();
         Engine.Log = Printed.Add;
         Engine.LoadScene(scene);
-        Engine.Frame();
     }
 
     public static GameObject Find(string name) => Engine.Objects.First(o => o.name == name);

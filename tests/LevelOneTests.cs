@@ -149,9 +149,7 @@ public class LevelOneTests
     [Fact]
     public void SoldierWithNoPlayerAssignedFindsThePlayerByItsTag()
     {
-        Engine.Reset();
-        Scenes.Register();
-        Engine.LoadScene(3);
+        Game.Load(3);
         var soldier = Game.Find<EnemyMove1>("soldier1");
         soldier.player = null;
         Engine.Run(1);

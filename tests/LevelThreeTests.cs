@@ -157,10 +157,8 @@ public class LevelThreeTests
     [Fact]
     public void EnemyHelicopterIsSilentWhenSoundStatusIsTrue()
     {
-        Engine.Reset();
+        Game.Load(5);
         PlayerPrefs.SetString("Sound Status", "True");
-        Scenes.Register();
-        Engine.LoadScene(5);
         Engine.Frame();
         Assert.Null(Game.Find("EnemyHeli").audio.lastPlayed);
     }
