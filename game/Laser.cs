@@ -13,7 +13,7 @@ public class Laser : MonoBehaviour {
 	public RaycastHit hit;
 		   // Use this for initialization
 	void Start () {
-		lineRenderer =  (LineRenderer) GetComponent ( typeof (LineRenderer));
+		lineRenderer = GetComponent<LineRenderer>();
 	}
 	
 	// Update is called once per frame

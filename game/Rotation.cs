@@ -11,7 +11,7 @@ public class Rotation : MonoBehaviour
 
 	void Start ()
 	{
-		lineRenderer =  (LineRenderer) this .GetComponent ( typeof (LineRenderer));
+		lineRenderer = GetComponent<LineRenderer>();
 
 	}
 	

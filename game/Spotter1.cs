@@ -192,7 +192,7 @@ public class Spotter1 : MonoBehaviour
         // The bar's maximum width comes from the foreground texture's pixel width, so clockFG must
         // be assigned before Start.
         clockFGMaxWidth = clockFG.width;
-        anim = (Animator)GetComponent(typeof(Animator)); // controls for enemy animation speed
+        anim = GetComponent<Animator>(); // controls for enemy animation speed
         if (!_me) { _me = transform; }
 
         // The bar X offset uses the screen height, not the width, like the Y offset.

@@ -140,7 +140,6 @@ public class Spotter2 : MonoBehaviour
         /// </summary>
         public new virtual  void  Start ()
         {
-            // Must be assigned here: stage 1 unboxes this object field with a (bool) cast.
             start_attack_bool = false;
             SW = UnityEngine.Screen.width;
             SH = UnityEngine.Screen.height;
@@ -204,11 +203,11 @@ public class Spotter2 : MonoBehaviour
             Eny6_Indi.SetActive(false);
             // Full health is 1000. OnGUI treats exactly 1000 as a special case for the bar width.
             enemyHealth = 1000;
-            anim = (UnityEngine.Animator)GetComponent(typeof(UnityEngine.Animator));
+            anim = GetComponent<UnityEngine.Animator>();
             anim1 = GetComponent<UnityEngine.Animation>();
             // Caches the transform. Unity's bool conversion makes this false for a missing or
             // destroyed object.
-            if (!((bool) _me)) _me = transform;
+            if (!_me) _me = transform;
         }
 
         /// <summary>
@@ -274,7 +273,7 @@ public class Spotter2 : MonoBehaviour
                     this.gameObject.transform.LookAt(this.terror1);
                     // Petrol1_bool makes the switch to attack happen only once. It also waits for
                     // start_attack to have fired.
-                    if (this.Petrol1_Eny != null && this.Petrol1_bool == false && (bool)start_attack_bool)
+                    if (this.Petrol1_Eny != null && this.Petrol1_bool == false && start_attack_bool)
                     {
                         Attack_1_Eny.enabled = true;
                         Petrol1_Eny.enabled = false;
@@ -700,5 +699,5 @@ public class Spotter2 : MonoBehaviour
         {
         }
 
-        private object start_attack_bool;
+        private bool start_attack_bool;
 }

@@ -57,7 +57,7 @@ public class patrolEnemy : MonoBehaviour
         // Needs an object tagged "Eny" in the scene; without one, .transform throws here.
         player = GameObject.FindWithTag("Eny").transform;
         playerForDist = GameObject.FindWithTag("Eny").transform;
-        anim = (Animator)GetComponent(typeof(Animator));
+        anim = GetComponent<Animator>();
         if (!_me) _me = transform;
     }
 	// Update is called once per frame
