@@ -33,7 +33,7 @@ public AudioClip zombieAttack1, zombieAttack2;
 
 public Transform target, target2;
 private Animator anim;
-public static object counter;
+public static int counter;
 public Texture gameOver;
 Transform _me;
 

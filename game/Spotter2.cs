@@ -138,7 +138,7 @@ public class Spotter2 : MonoBehaviour
         /// spotlights and markers, and clears the static flags. Statics and PlayerPrefs outlive a
         /// scene reload, so without this a restart would begin with the last run's state.
         /// </summary>
-        public new virtual  void  Start ()
+        public virtual  void  Start ()
         {
             start_attack_bool = false;
             SW = UnityEngine.Screen.width;
@@ -220,7 +220,7 @@ public class Spotter2 : MonoBehaviour
                 start_attack_bool = true;
         }
 
-        public new virtual  void  Update ()
+        public virtual  void  Update ()
         {
             // Runs every frame while health is at or below 0. DeathSound limits the clip to a
             // single play, while the animation call and the 2.5 s delayed Destroy repeat.
@@ -593,7 +593,7 @@ public class Spotter2 : MonoBehaviour
             CancelInvoke("delay");
         }
 
-        public new virtual  void  OnGUI ()
+        public virtual  void  OnGUI ()
         {
             GUI.skin = guiSkin;
             GUI.depth = 0;
