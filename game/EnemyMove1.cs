@@ -190,7 +190,6 @@ public virtual void Attack()
         Vector3 ray1 = raypos.transform.position;
 
         RaycastHit rayHit = new RaycastHit();
-        int randomm = Random.Range(0, 5);
         
         if (Physics.Raycast(ray1, dist, out rayHit))
     {

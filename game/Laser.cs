@@ -47,8 +47,6 @@ public class Laser : MonoBehaviour {
 	{
 		var direction = Player_Fps.transform.position - Gun_Pos.position;
 		
-		var to = Gun_Pos.transform.position;
-		
 		if (Physics.Raycast (Gun_Pos.position, direction,out hit)) {		
 			
 			// The reflection is measured from this object, not from the gun, and is only drawn as
@@ -56,7 +54,7 @@ public class Laser : MonoBehaviour {
 			var MyReflection = hit.point - this.transform.position;
 			var outDirection = Vector3.Reflect (MyReflection, hit.normal);
 			
-			Debug.DrawLine(to,hit.point, Color.red);
+			Debug.DrawLine(Gun_Pos.position,hit.point, Color.red);
 			Debug.DrawRay (hit.point, outDirection, Color.green);
 			
 		}

@@ -9,8 +9,6 @@ public class kills : MonoBehaviour
 {
 	//For count the number of targets destroyed.
 	public static int countt;
-	//For storing best score.
-	int Best;
 	//GUI Skin for texture after target destroyed.
 	public GUISkin guiSkin;
 	//Use this for initialization
@@ -40,8 +38,7 @@ public class kills : MonoBehaviour
 			//Best score stored.
 			if(countt >= PlayerPrefs.GetInt("bestscore"))
 			{
-				Best = countt;
-				PlayerPrefs.SetInt("bestscore",Best);
+				PlayerPrefs.SetInt("bestscore",countt);
 				PlayerPrefs.Save();
 				//Overall leader of Tribal_Assault.
 				PlayerPrefs.SetInt("lead",1);

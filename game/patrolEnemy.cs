@@ -205,7 +205,6 @@ public class patrolEnemy : MonoBehaviour
 			Vector3 fwd = player.transform.position - this.transform.position;
 			Vector3 raypos1 = raypos.transform.position;
 			RaycastHit hit;
-			int chanceToHit = Random.Range(0,5);
 			if (Physics.Raycast(raypos1, fwd , out hit))
 			{
 				if (hit.collider.tag == "Eny" || hit.collider.tag == "MainCamera" || hit.collider.tag == "terrain"  )
