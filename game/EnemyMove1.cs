@@ -25,7 +25,7 @@ bool isZombieHit;
 
 private bool takeCover = true;
 private bool isZombieRun;
-bool bullet12;
+bool shotPending;
 public float attackDist = 5f;
 
 
@@ -180,18 +180,18 @@ public virtual void Attack()
 
     if (anim1.IsPlaying("Shot_Rifle"))
     {
-        bullet12 = true;
+        shotPending = true;
 
-        // delay fires at most one bullet per 0.8 s window, because bullet12 is cleared after
+        // delay fires at most one bullet per 0.8 s window, because shotPending is cleared after
         // firing and pending invokes are cancelled.
         Invoke("delay", 0.8f);
 
-        Vector3 dist = player.transform.position - transform.position;
+        Vector3 direction = player.transform.position - transform.position;
         Vector3 ray1 = raypos.transform.position;
 
         RaycastHit rayHit = new RaycastHit();
         
-        if (Physics.Raycast(ray1, dist, out rayHit))
+        if (Physics.Raycast(ray1, direction, out rayHit))
     {
          if (rayHit.collider.tag == "Eny" || rayHit.collider.tag == "MainCamera")
          {
@@ -225,10 +225,10 @@ public virtual void Attack()
 
 public virtual void delay()
 {
-    if (bullet12)
+    if (shotPending)
     {
         BulletFire();
-        bullet12 = false;
+        shotPending = false;
     }
 
     CancelInvoke("delay");
@@ -251,11 +251,11 @@ public virtual void BulletFire()
 public virtual void ZombieHitPlayer()
 {
 
-    // Random.Range with ints excludes the upper bound, so x is 0 or 1 and each clip plays half the
-    // time.
-    int x = Random.Range(0, 2);
+    // Random.Range with ints excludes the upper bound, so rand is 0 or 1 and each clip plays
+    // half the time.
+    int rand = Random.Range(0, 2);
 
-    if (x == 0)
+    if (rand == 0)
         audio.PlayOneShot(zombieAttack1, 2);
     else
         audio.PlayOneShot(zombieAttack2, 2);

@@ -12,7 +12,7 @@ public AudioClip buttonClick;
 
 public GameObject spoter;
 
-bool death_adss;
+bool saveGameOver;
 
 public virtual void Start () {
 
@@ -20,7 +20,7 @@ public virtual void Start () {
     // called; the layout does not follow later resolution or orientation changes.
     SW =  Screen.width ;
     SH = Screen.height ;
-    death_adss = true;
+    saveGameOver = true;
     // Start clears every failure flag and restores time scale, because these statics outlive the
     // scene and a reload would otherwise reopen the dialog immediately.
     SniperScript.attack = false;
@@ -43,12 +43,12 @@ public virtual void OnDeath ()
     if (spoter != null)
         spoter. SetActive(false);
 
-    // death_adss ensures "GameOver" is saved only once, even though OnDeath runs on every GUI
+    // saveGameOver ensures "GameOver" is saved only once, even though OnDeath runs on every GUI
     // event.
-    if (death_adss)
+    if (saveGameOver)
     {
         PlayerPrefs.SetInt("GameOver", 1);
-        death_adss = false;
+        saveGameOver = false;
 
     }
     // Time stays frozen for as long as the dialog shows; the buttons restore it before loading a

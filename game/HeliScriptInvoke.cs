@@ -44,9 +44,9 @@ if (startHeli)
 
     Invoke("HeliflyToReturn", 10);
     startHeli = false;
-    string a = PlayerPrefs.GetString("Sound Status");
+    string soundStatus = PlayerPrefs.GetString("Sound Status");
     // The sound plays when "Sound Status" is "False" or unset; any other value stays silent.
-    if (a == "False" || a == string.Empty)
+    if (soundStatus == "False" || soundStatus == string.Empty)
     {
         audio.clip = enemyHeliAudio;
         audio.Play();

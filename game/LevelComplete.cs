@@ -17,7 +17,7 @@ public class LevelComplete : MonoBehaviour
 		private float SH;
 		public AudioClip buttonClick;
 		public GameObject spoter;
-		private bool levelclear_adss;
+		private bool saveLevelClear;
 
 		void Start()
 		{
@@ -27,7 +27,7 @@ public class LevelComplete : MonoBehaviour
 			// Static flags outlive a scene load, so every pass flag is cleared here. Without this,
 			// a flag left true from the previous level would show the panel at once.
 			lookk.pass_level3=false;
-			levelclear_adss=true;
+			saveLevelClear=true;
 			SniperScript.attack=false;
 			Time.timeScale=1;
 			Spotter12.pass=false;	//	LevelComplete Bool	
@@ -84,9 +84,9 @@ public class LevelComplete : MonoBehaviour
 
 			// LevelClear is written once per scene load. The local flag stops the write being
 			// repeated on every OnGUI call.
-			if(levelclear_adss==true){
+			if(saveLevelClear==true){
 				PlayerPrefs.SetInt("LevelClear",1);
-				levelclear_adss=false;
+				saveLevelClear=false;
 			}
 			
 

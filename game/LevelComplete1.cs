@@ -19,7 +19,7 @@ public class LevelComplete1 : MonoBehaviour
 		private float SH;
 		public AudioClip buttonClick;
 		public GameObject spoter;
-		private bool levelclear_ads1;
+		private bool saveLevelClear;
 
 		void Start()
 		{
@@ -29,7 +29,7 @@ public class LevelComplete1 : MonoBehaviour
 		// Clears the static pass flags that survive a scene load, so this scene does not open
 		// already complete.
 		lookk.pass_level3=false;
-		levelclear_ads1=true;
+		saveLevelClear=true;
 		SniperScript.attack=false;
 		Time.timeScale=1;
 		Spotter12.pass=false;	//	LevelComplete Bool	
@@ -49,9 +49,9 @@ public class LevelComplete1 : MonoBehaviour
 			print ("level complete texture");
 			// LevelClear is written only on the first GUI pass after completion, not once per
 			// frame.
-			if(levelclear_ads1==true){
+			if(saveLevelClear==true){
 				PlayerPrefs.SetInt("LevelClear",1);
-				levelclear_ads1=false;
+				saveLevelClear=false;
 			}
 			
 		// Pauses the game under the panel. Each button sets the scale back to 1 before loading.

@@ -53,8 +53,8 @@ public class nightVision : MonoBehaviour
       	{
         	// Keeps the current tint and replaces only its alpha, so the overlay has the same
         	// colour at fAlpha opacity.
-        	Color savedAlpha = GUI.color;
-        	GUI.color = new Color (savedAlpha.r, savedAlpha.g, savedAlpha.b, fAlpha);
+        	Color savedColor = GUI.color;
+        	GUI.color = new Color (savedColor.r, savedColor.g, savedColor.b, fAlpha);
         	// Stretches the texture over the whole screen with alpha blending turned on.
         	GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), texture, ScaleMode.StretchToFill, true, 0);
      	}

@@ -24,7 +24,7 @@ public class patrolEnemy : MonoBehaviour
 	private bool isZombieHit;
 	private bool isZombieRun;
 	private bool takeCover = true;
-	private bool bullet12;
+	private bool shotPending;
 	public float attackDist = 5f;
 	public AudioClip zombieAttack1;
 	public AudioClip zombieAttack2;
@@ -198,14 +198,14 @@ public class patrolEnemy : MonoBehaviour
 		gameObject.animation.Play("Shot_Rifle");
 		if(anim1.IsPlaying("Shot_Rifle"))
 		{
-			bullet12 = true;
+			shotPending = true;
 			// Invoke runs every frame while the rifle anim plays, so delay() may run many times;
-			// bullet12 limits fire to once per set.
+			// shotPending limits fire to once per set.
 			Invoke("delay",.8f);
-			Vector3 fwd = player.transform.position - this.transform.position;
+			Vector3 direction = player.transform.position - this.transform.position;
 			Vector3 raypos1 = raypos.transform.position;
 			RaycastHit hit;
-			if (Physics.Raycast(raypos1, fwd , out hit))
+			if (Physics.Raycast(raypos1, direction , out hit))
 			{
 				if (hit.collider.tag == "Eny" || hit.collider.tag == "MainCamera" || hit.collider.tag == "terrain"  )
 				{
@@ -239,10 +239,10 @@ public class patrolEnemy : MonoBehaviour
 		// On scene 6 delay() and BulletFire() each remove 5, so one shot costs the player 10
 		// health.
 		if (Application.loadedLevel == 6)Spotter12.playerHealth -= 5;
-		if(bullet12)
+		if(shotPending)
 		{
 			BulletFire();
-			bullet12 = false;
+			shotPending = false;
 		}
 		CancelInvoke("delay");
 	}
@@ -252,10 +252,10 @@ public class patrolEnemy : MonoBehaviour
 	{
 		if(Application.loadedLevel == 6)Spotter12.playerHealth -= 5;
 		GameObject clone1 = Instantiate(bullet,bulletPosition.transform.position,bulletPosition.transform.rotation) as GameObject;
-		Vector3 fwds1 = GameObject.FindWithTag("Eny").transform.position - clone1.transform.position;
+		Vector3 direction = GameObject.FindWithTag("Eny").transform.position - clone1.transform.position;
 		// The force grows with distance, so far targets get a stronger push, e.g. 10 units times
 		// speed 50 gives 500.
-		clone1.rigidbody.AddForce(fwds1 * bulletSpeed);
+		clone1.rigidbody.AddForce(direction * bulletSpeed);
 		Destroy(clone1.gameObject,2f);
 	}
 	
