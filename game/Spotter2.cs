@@ -83,7 +83,7 @@ public class Spotter2 : MonoBehaviour
         /// Static, so other scripts can lower it. At 0 or below, Update plays the death animation
         /// and OnGUI stops drawing the health column.
         /// </summary>
-        public static int enemyHealth ;
+        public static int playerHealth ;
         public UnityEngine.AudioClip Enemy_DieSound ;
         public UnityEngine.GameObject indi ;
         public UnityEngine.GameObject Eny1_Indi ;
@@ -202,7 +202,7 @@ public class Spotter2 : MonoBehaviour
             Eny5_Indi.SetActive(false);
             Eny6_Indi.SetActive(false);
             // Full health is 1000. OnGUI treats exactly 1000 as a special case for the bar width.
-            enemyHealth = 1000;
+            playerHealth = 1000;
             anim = GetComponent<UnityEngine.Animator>();
             anim1 = GetComponent<UnityEngine.Animation>();
             // Caches the transform. Unity's bool conversion makes this false for a missing or
@@ -224,7 +224,7 @@ public class Spotter2 : MonoBehaviour
         {
             // Runs every frame while health is at or below 0. DeathSound limits the clip to a
             // single play, while the animation call and the 2.5 s delayed Destroy repeat.
-            if (enemyHealth <= 0)
+            if (playerHealth <= 0)
             {
                 if (DeathSound)
                 {
@@ -598,13 +598,13 @@ public class Spotter2 : MonoBehaviour
             GUI.skin = guiSkin;
             GUI.depth = 0;
             // The health column is drawn only for values in 0..1000, and only above 0.
-            if (enemyHealth <= 1000 && enemyHealth >= 0)
+            if (playerHealth <= 1000 && playerHealth >= 0)
             {
                 // This value is overwritten below whenever health is above 0.
                 clockBGWidth  = UnityEngine.Screen.width * 0.292f /10;
-                if(enemyHealth > 0)
+                if(playerHealth > 0)
                 {
-                    if (enemyHealth == 1000)
+                    if (playerHealth == 1000)
                     {
                         // At full health currentHealth is still 100, so the ratio is 1. For
                         // example, with SW = 1000, btnHealthWidth = 332 and the width is 332 / 1.5
@@ -616,15 +616,15 @@ public class Spotter2 : MonoBehaviour
                     {
                         // Below full, currentHealth takes the 0..1000 value. For example, 500
                         // gives 500/1000 * 221 ≈ 111 on a 1000 px wide screen.
-                        currentHealth = enemyHealth;
+                        currentHealth = playerHealth;
                         newBarWidth = (this.currentHealth / 1000) * (btnHealthWidth/1.5f);
                     }
-                    if (enemyHealth > 0)
+                    if (playerHealth > 0)
                     {
                         // Integer division with an inclusive bound: 1000 draws 21 segments, 75
                         // draws 2 and 49 draws 1. Each segment sits 1% of screen height above the
                         // previous one.
-                        for (int i = 0; i <= enemyHealth / 50; i++)
+                        for (int i = 0; i <= playerHealth / 50; i++)
                             GUI.DrawTexture(new UnityEngine.Rect(SW * 0.11f ,  SH * 0.9f  + ( (10 * i) * -SH * 0.001f ), SW * 0.0312f, SH * 0.01f),clockFG);
                     }
                 }

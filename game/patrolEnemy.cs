@@ -215,7 +215,7 @@ public class patrolEnemy : MonoBehaviour
 					if(PlayerPrefs.GetInt("dont_reduce_health") == 0)
 					{
 						if(Application.loadedLevel == 4)Spotter1.playerHealth -= 2;
-						if(Application.loadedLevel == 5)Spotter2.enemyHealth -= 2;
+						if(Application.loadedLevel == 5)Spotter2.playerHealth -= 2;
 					}
 					if (!isZombieHit)
 					{

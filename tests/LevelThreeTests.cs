@@ -53,11 +53,11 @@ public class LevelThreeTests
         Game.RunUntil(() => PlayerPrefs.GetInt("target1") == 1);
         Engine.Run(11.9f);
         Assert.False(Game.Attacker(1).enabled);
-        Assert.Equal(1000, Spotter2.enemyHealth);
+        Assert.Equal(1000, Spotter2.playerHealth);
         Engine.Run(0.2f);
         Assert.True(Game.Attacker(1).enabled);
         Engine.Run(1);
-        Assert.True(Spotter2.enemyHealth < 1000);
+        Assert.True(Spotter2.playerHealth < 1000);
     }
 
     // The spotter climbs only once the ladder is out; lookk passes nothing while the spotter is there.
