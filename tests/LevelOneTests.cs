@@ -5,7 +5,7 @@ using Xunit;
 // Scene 3, "LEVEL1FINAL", as the host builds it.
 public class LevelOneTests
 {
-    // Job 5: pause freezes time and mutes; resume, restart and menu leave the dialog.
+    // Pause freezes time and mutes; resume, restart and menu leave the dialog.
     [Fact]
     public void PauseFreezesAndItsButtonsResumeRestartOrLeave()
     {
@@ -41,7 +41,7 @@ public class LevelOneTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 7 on level 1: once both soldiers are gone the level passes; the panel replaces the
+    // On level 1, once both soldiers are gone the level passes; the panel replaces the
     // pause button and level 1 is recorded as cleared.
     [Fact]
     public void LevelPassesOnceBothSoldiersAreGone()
@@ -63,7 +63,7 @@ public class LevelOneTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 6 on level 1: left alone, the soldiers take the player's health and the level fails;
+    // On level 1, left alone, the soldiers take the player's health and the level fails;
     // Restart gives the player full health again.
     [Fact]
     public void LeftAloneTheLevelFailsAndRestartRestoresTheHealth()
@@ -78,7 +78,7 @@ public class LevelOneTests
         Assert.True(Spotter.playerHealth > 990);
     }
 
-    // Job 8: a soldier killed in the inspector is counted once, and with no health left the best score is saved.
+    // A soldier killed in the inspector is counted once, and with no health left the best score is saved.
     [Fact]
     public void KillIsCountedOnceAndTheBestScoreSaved()
     {
@@ -93,7 +93,7 @@ public class LevelOneTests
         Assert.Equal(1, PlayerPrefs.GetInt("bestscore"));
     }
 
-    // Job 9: D runs the player to the right cover, the left arrow takes it back; celebration at MoveCounter 4.
+    // D runs the player to the right cover, the left arrow takes it back; celebration at MoveCounter 4.
     [Fact]
     public void PlayerRunsToCoverAndCrouchesFacingOut()
     {
@@ -120,7 +120,7 @@ public class LevelOneTests
         Assert.False(animator.GetBool("crouch"));
     }
 
-    // Job 10: soldiers turn to the player and shoot; hits lower the health; death counts once and the body goes.
+    // Soldiers turn to the player and shoot; hits lower the health; death counts once and the body goes.
     [Fact]
     public void SoldiersTurnToThePlayerShootAndDie()
     {
@@ -168,7 +168,7 @@ public class LevelOneTests
         Assert.Equal(2, kills.countt);
     }
 
-    // Job 16: the laser locks on the player while the player's camera is on, then falls back to
+    // The laser locks on the player while the player's camera is on, then falls back to
     // the short search point; Rotation always draws from the gun to the player.
     [Fact]
     public void LaserLocksOnThePlayerThenFallsBackToTheShortSearchPoint()
@@ -186,7 +186,7 @@ public class LevelOneTests
         Assert.Equal(player, Game.Find<LineRenderer>("Rotation").GetPosition(1));
     }
 
-    // Job 18: tilting moves the gun within its limit and tilts it.
+    // Tilting moves the gun within its limit and tilts it.
     [Fact]
     public void GunSwaysWithTheTiltWithinItsLimit()
     {
@@ -200,7 +200,7 @@ public class LevelOneTests
         Assert.Equal(360 - 25 * 0.5f, gun.eulerAngles.x, 0);
     }
 
-    // Job 19: F switches night vision and its light on, F again off.
+    // F switches night vision and its light on, F again off.
     [Fact]
     public void NightVisionSwitchesWithF()
     {

@@ -18,7 +18,7 @@ public class LevelThreeTests
         Engine.Frame();
     }
 
-    // Job 13: six groups, then the helicopter's ladder; the spotter climbs and leaves, and 12 s
+    // Six groups, then the helicopter's ladder; the spotter climbs and leaves, and 12 s
     // later the level passes.
     [Fact]
     public void EscortEndsWithTheSpotterClimbingToTheHelicopter()
@@ -90,7 +90,7 @@ public class LevelThreeTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 15: 10 s after the rescue helicopter comes, it flies off to its return point.
+    // 10 s after the rescue helicopter comes, it flies off to its return point.
     [Fact]
     public void RescueHelicopterLeavesTenSecondsAfterItCame()
     {
@@ -132,7 +132,7 @@ public class LevelThreeTests
         Assert.True(fastest <= 5 * Engine.FixedStep + 1e-4f);
     }
 
-    // Job 14: the enemy helicopter arrives 0.5 s in, returns 10 s in, its rotors turn and its
+    // The enemy helicopter arrives 0.5 s in, returns 10 s in, its rotors turn and its
     // sound plays when "Sound Status" is unset.
     [Fact]
     public void EnemyHelicopterArrivesThenReturns()

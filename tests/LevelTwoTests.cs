@@ -5,7 +5,7 @@ using Xunit;
 // Scene 4, the level 2 escort, as the host builds it.
 public class LevelTwoTests
 {
-    // Job 12: the spotter runs waypoint to waypoint, each group's patroller gives way to its
+    // The spotter runs waypoint to waypoint, each group's patroller gives way to its
     // attacker, and once that enemy is gone it runs on; after the last the level passes.
     [Fact]
     public void EscortRunsThroughAllSixGroupsToTheLastWaypoint()
@@ -43,7 +43,7 @@ public class LevelTwoTests
         Assert.Equal(0, PlayerPrefs.GetInt("target2"));
     }
 
-    // Job 11: an attacker's hits take 2 a frame from the spotter's health and shrink the bar;
+    // An attacker's hits take 2 a frame from the spotter's health and shrink the bar;
     // not while "dont_reduce_health" is set; its death counts one kill.
     [Fact]
     public void PatrolEnemyHitsLowerTheHealthAndItsDeathCounts()
@@ -95,7 +95,7 @@ public class LevelTwoTests
         Assert.Equal(0, Time.timeScale);
     }
 
-    // Job 7 on scene 6: level 4 passes on no other flag than its enemies being gone.
+    // On scene 6, level 4 passes on no other flag than its enemies being gone.
     [Fact]
     public void LevelFourPassesOnlyOnceItsEnemyIsGone()
     {
@@ -108,7 +108,7 @@ public class LevelTwoTests
         Assert.Equal("true", PlayerPrefs.GetString("level4cleared"));
     }
 
-    // Job 7: the LevelComplete1 panel: "LevelClear" saved, Next (or N) opens 5, Restart 4, Menu 0.
+    // The LevelComplete1 panel: "LevelClear" saved, Next (or N) opens 5, Restart 4, Menu 0.
     [Fact]
     public void LevelCompletePanelOffersNextRestartAndMenu()
     {
@@ -133,7 +133,7 @@ public class LevelTwoTests
         }
     }
 
-    // Job 5 on level 2: the spotter's pause button shows while playing; pausing opens the dialog,
+    // On level 2, the spotter's pause button shows while playing; pausing opens the dialog,
     // whose Resume clears the spotter's pause too.
     [Fact]
     public void LevelTwoPausesThroughTheSpotterAndResumes()
@@ -161,7 +161,7 @@ public class LevelTwoTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 6: left alone, the attacker kills the spotter; the game-over dialog stops time; Restart
+    // Left alone, the attacker kills the spotter; the game-over dialog stops time; Restart
     // reloads the level with full health.
     [Fact]
     public void GameOverWhenTheSpotterDiesAndRestartReloads()

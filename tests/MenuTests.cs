@@ -5,7 +5,7 @@ using Xunit;
 
 public class MenuTests
 {
-    // Job 1: the loading screen draws its frames in turn, then opens level selection.
+    // The loading screen draws its frames in turn, then opens level selection.
     [Fact]
     public void LoadingScreenShowsItsFramesInTurnThenOpensLevelSelection()
     {
@@ -20,7 +20,7 @@ public class MenuTests
         Assert.Equal(2, Application.loadedLevel);
     }
 
-    // Job 2: loadingscene's scene loads "LEVEL1FINAL" by name.
+    // The scene of loadingscene loads "LEVEL1FINAL" by name.
     [Fact]
     public void LoadingSceneLoadsLevelOne()
     {
@@ -29,7 +29,7 @@ public class MenuTests
         Assert.Equal(3, Application.loadedLevel);
     }
 
-    // Job 3: the main menu's buttons, settings page and quit dialog.
+    // The main menu's buttons, settings page and quit dialog.
     [Fact]
     public void MainMenuOpensLevelsAddressesSettingsAndQuit()
     {
@@ -84,7 +84,7 @@ public class MenuTests
         Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
     }
 
-    // Job 4: the pages of level selection, locked until the level before is cleared.
+    // The pages of level selection, locked until the level before is cleared.
     [Fact]
     public void LevelSelectionPagesAreLockedUntilTheLevelBeforeIsCleared()
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 public class MoverTests
 {
-    // Job 17: the mover on scene 3 walks to its left target, then all the way to its right one.
+    // The mover on scene 3 walks to its left target, then all the way to its right one.
     [Fact]
     public void MoverGoesBackAndForthBetweenItsTargets()
     {
