@@ -187,11 +187,11 @@ public virtual void Attack()
         Invoke("delay", 0.8f);
 
         Vector3 direction = player.transform.position - transform.position;
-        Vector3 ray1 = raypos.transform.position;
+        Vector3 rayOrigin = raypos.transform.position;
 
         RaycastHit rayHit = new RaycastHit();
         
-        if (Physics.Raycast(ray1, direction, out rayHit))
+        if (Physics.Raycast(rayOrigin, direction, out rayHit))
     {
          if (rayHit.collider.tag == "Eny" || rayHit.collider.tag == "MainCamera")
          {
@@ -212,7 +212,7 @@ public virtual void Attack()
         Vector3 pos = rayHit.point - transform.position;
         Vector3 reflect = Vector3.Reflect(pos, rayHit.normal);
 
-        Debug.DrawLine(ray1, rayHit.point, Color.red);
+        Debug.DrawLine(rayOrigin, rayHit.point, Color.red);
         Debug.DrawRay(rayHit.point, reflect, Color.green);
 
 

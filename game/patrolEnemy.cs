@@ -203,9 +203,9 @@ public class patrolEnemy : MonoBehaviour
 			// shotPending limits fire to once per set.
 			Invoke("delay",.8f);
 			Vector3 direction = player.transform.position - this.transform.position;
-			Vector3 raypos1 = raypos.transform.position;
+			Vector3 rayOrigin = raypos.transform.position;
 			RaycastHit hit;
-			if (Physics.Raycast(raypos1, direction , out hit))
+			if (Physics.Raycast(rayOrigin, direction , out hit))
 			{
 				if (hit.collider.tag == "Eny" || hit.collider.tag == "MainCamera" || hit.collider.tag == "terrain"  )
 				{
@@ -227,7 +227,7 @@ public class patrolEnemy : MonoBehaviour
 				}
 				Vector3 inV = hit.point - this.transform.position;
 				Vector3 refV = Vector3.Reflect( inV, hit.normal );
-				Debug.DrawLine( raypos1, hit.point, Color.red);
+				Debug.DrawLine( rayOrigin, hit.point, Color.red);
 				Debug.DrawRay( hit.point, refV, Color.green);
 			}
 		}
